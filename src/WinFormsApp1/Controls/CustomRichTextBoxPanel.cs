@@ -166,8 +166,9 @@ namespace WinFormsApp1.Controls
 
         private string transformInCuneiformText(string inputStr, string translitLang, int? selectedIndex, List<AutocompleteItem> selectedVisible)
         {
-            // The stored index is never cleared, so later edits reuse the last chosen suggestion.
             string before = selectedVisible[selectedIndex.Value].Text;
+            // Cleared before the caller assigns Text, so later edits convert only after a new pick.
+            selectingIndex = null;
             string after = "";
 
             if (translitLang.Equals("cuneiform"))
@@ -183,9 +184,9 @@ namespace WinFormsApp1.Controls
                 after = oldPersianUnicodeObj.oldPersianDicoTab(before.Trim());
             }
 
-            // Replaces every occurrence of the chosen suggestion text in the whole box, not only
-            // the last one typed.
-            return inputStr.Replace(before, after);
+            // Only the last occurrence is the one just picked, as typing happens at the end.
+            int last = inputStr.LastIndexOf(before, StringComparison.Ordinal);
+            return last < 0 ? inputStr : inputStr.Remove(last, before.Length).Insert(last, after);
         }
 
         /// <summary>
