@@ -31,7 +31,7 @@ namespace AncientStone2.Tests
         public string Type(string keys)
         {
             foreach (char key in keys)
-                Box.Text += key;
+                Box.SelectedText = key.ToString();
             return Box.Text;
         }
 
@@ -65,6 +65,18 @@ namespace AncientStone2.Tests
         {
             using var window = new Window(language);
             Assert.Equal(expected, window.Type(keys));
+        }
+
+        [Theory]
+        [InlineData("latin", "ac", "bb", "abbc")]
+        [InlineData("latin extended", "ac", "s&", "ašc")]
+        [InlineData("greek", "ag", "bb", "αββγ")]
+        public void KeysTypedInTheMiddleConvertThereAndTheCaretStays(string language, string keys, string inserted, string expected)
+        {
+            using var window = new Window(language);
+            window.Type(keys);
+            window.Box.SelectionStart = 1;
+            Assert.Equal(expected, window.Type(inserted));
         }
 
         [Theory]
@@ -102,6 +114,11 @@ namespace AncientStone2.Tests
             Assert.Equal("A \U00012000 AN", window.Type(" AN"));
             window.Press(Keys.Enter);
             Assert.Equal("A \U00012000 \U0001202D", window.Box.Text);
+
+            window.Box.SelectionStart = 0;
+            window.Type("A");
+            window.Press(Keys.Enter);
+            Assert.Equal("\U00012000 A \U00012000 \U0001202D", window.Type(" "));
         }
 
         [Fact]

@@ -142,12 +142,14 @@ namespace WinFormsApp1.Controls
 
         private void richTextBox1_TextChanged(object sender, EventArgs e)
         {
+            // Conversions only change the text before the caret, so its distance from the end holds.
+            int caretFromEnd = textBox1.Text.Length - textBox1.SelectionStart;
 
             if (translitLang.Equals("greek") || translitLang.Equals("latin extended"))
             {
-                // Assigning Text raises TextChanged again; the recursion stops once the
-                // transliteration returns the same string.
-                textBox1.Text = transformInGreekOrLatinText(textBox1.Text, translitLang);
+                // Converts the keys just typed, before the caret. Assigning Text raises TextChanged
+                // again; the recursion stops once the transliteration returns the same string.
+                textBox1.Text = transformInGreekOrLatinText(textBox1.Text.Substring(0, textBox1.SelectionStart), translitLang) + textBox1.Text.Substring(textBox1.SelectionStart);
             }
             else if(!translitLang.Equals("latin"))
             {
@@ -159,9 +161,8 @@ namespace WinFormsApp1.Controls
                 }
             }
 
-            // Each reassignment of Text resets the caret, so it is moved back to the end; typing
-            // is therefore assumed to happen only at the end of the text.
-            textBox1.SelectionStart = textBox1.Text.Length;
+            // Each reassignment of Text resets the caret, so it is put back where it was.
+            textBox1.Select(textBox1.Text.Length - caretFromEnd, 0);
         }
 
         private string transformInCuneiformText(string inputStr, string translitLang, int? selectedIndex, List<AutocompleteItem> selectedVisible)
@@ -184,8 +185,8 @@ namespace WinFormsApp1.Controls
                 after = oldPersianUnicodeObj.oldPersianDicoTab(before.Trim());
             }
 
-            // Only the last occurrence is the one just picked, as typing happens at the end.
-            int last = inputStr.LastIndexOf(before, StringComparison.Ordinal);
+            // The name just picked is the last occurrence that ends at the caret.
+            int last = inputStr.LastIndexOf(before, textBox1.SelectionStart - 1, StringComparison.Ordinal);
             return last < 0 ? inputStr : inputStr.Remove(last, before.Length).Insert(last, after);
         }
 
