@@ -973,7 +973,7 @@ namespace AncientStone
                         // succeed.
                         return h[str];
                     }
-                    catch (System.Exception ex)
+                    catch (System.Exception)
                     {
                         // Echoing the input lets a caller pass arbitrary tokens through and keep
                         // unrecognised text as typed. A caller cannot tell a miss from a hit by
