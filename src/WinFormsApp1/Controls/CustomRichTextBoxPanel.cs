@@ -196,13 +196,13 @@ namespace WinFormsApp1.Controls
         /// </summary>
         private string transformInGreekOrLatinText(string inputStr, string translitLang)
         {
-            int test = testCharNbr(inputStr);
+            int charNbr = testCharNbr(inputStr);
 
             string outputStr = "";
 
             try
             {
-                string before = inputStr.Substring(inputStr.Length - test, test);
+                string before = inputStr.Substring(inputStr.Length - charNbr, charNbr);
                 string after = string.Empty;
 
                 if (translitLang.Equals("latin extended"))
@@ -214,7 +214,7 @@ namespace WinFormsApp1.Controls
                     after = greekUnicodeObj.greekDicoTab(before);
                 }
 
-                outputStr = inputStr.Substring(0, inputStr.Length - test) + after;
+                outputStr = inputStr.Substring(0, inputStr.Length - charNbr) + after;
             }
             catch (System.Exception)
             {
