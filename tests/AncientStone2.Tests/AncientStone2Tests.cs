@@ -140,12 +140,12 @@ namespace AncientStone2.Tests
         }
 
         [Fact]
-        public void ReplaceFilesReplacesTheFirstEqualItemOnly()
+        public void ReplaceItemReplacesTheFirstEqualItemOnly()
         {
             var list = new List<string> { "a", "b", "a" };
-            list.ReplaceFiles("a", "c");
+            list.ReplaceItem("a", "c");
             Assert.Equal(new[] { "c", "b", "a" }, list);
-            Assert.Throws<ArgumentOutOfRangeException>(() => list.ReplaceFiles("x", "y"));
+            Assert.Throws<ArgumentOutOfRangeException>(() => list.ReplaceItem("x", "y"));
         }
     }
 }

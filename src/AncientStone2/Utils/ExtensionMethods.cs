@@ -7,7 +7,7 @@ public static class ExtensionMethods
     /// Replaces only the first equal item; if oldItem is absent, IndexOf returns -1 and the
     /// assignment throws ArgumentOutOfRangeException.
     /// </summary>
-    public static void ReplaceFiles<T>(this List<T> list, T oldItem, T newItem)
+    public static void ReplaceItem<T>(this List<T> list, T oldItem, T newItem)
     {
         int index = list.IndexOf(oldItem);
         list[index] = newItem;
